@@ -22,9 +22,8 @@ namespace UnityEngine
 			copy.components.ForEach(c => c.gameObject = copy);
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
-			foreach (var child in GameObject.all.ToList())
-				if (child.transform.parent == original.transform)
-					((GameObject)Instantiate(child, child.transform.position, child.transform.rotation)).transform.parent = copy.transform;
+			foreach (var child in original.transform)
+				((GameObject)Instantiate(child.gameObject, child.position, child.rotation)).transform.parent = copy.transform;
 			return copy;
 		}
 	}
@@ -61,7 +60,7 @@ namespace UnityEngine
 		public Transform parent;
 		public Vector3 position;
 		public Quaternion rotation;
-		public IEnumerator<Transform> GetEnumerator() => GameObject.all.Select(o => o.transform).Where(t => t.parent == this).GetEnumerator();
+		public IEnumerator<Transform> GetEnumerator() => GameObject.all.Select(o => o.transform).Where(t => t.parent == this).ToList().GetEnumerator();
 		public Transform Find(string name) { foreach (var t in this) if (t.name == name) return t; return null; }
 	}
 
